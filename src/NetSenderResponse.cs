@@ -1,0 +1,26 @@
+using System;
+using Android.Runtime;
+
+namespace WelroRel {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.ralnovan.mint']/class[@name='NetSenderResponse']"
+	[global::Android.Runtime.Register ("com/ralnovan/mint/NetSenderResponse", DoNotGenerateAcw=true)]
+	public class NetSenderResponse : global::Java.Lang.Object {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/ralnovan/mint/NetSenderResponse", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (NetSenderResponse); }
+		}
+
+		protected NetSenderResponse (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,5 @@
+// Stand-in for com.ralnovan.mint.NetSenderResponse of the Java SDK: only its type is bound; no job builds one.
+package com.ralnovan.mint;
+
+public class NetSenderResponse {
+}
