@@ -8,6 +8,7 @@ import java.lang.reflect.*;
 import java.nio.charset.StandardCharsets;
 import java.util.*;
 
+// One request is read and answered at a time, on the main thread, so the table needs no lock.
 public final class JniHost {
 	private static final Map<Long, Object> refs = new HashMap<> ();
 	private static long nextRef = 1;
@@ -110,9 +111,7 @@ public final class JniHost {
 		case "NewRef":
 			return newRef (ref (in.readLong ()));
 		case "DeleteRef":
-			synchronized (refs) {
-				refs.remove (in.readLong ());
-			}
+			refs.remove (in.readLong ());
 			return 0L;
 		default:
 			throw new IllegalArgumentException ("unknown JNI request " + op);
@@ -229,18 +228,14 @@ public final class JniHost {
 	}
 
 	static Object ref (long id) {
-		synchronized (refs) {
-			return id == 0 ? null : refs.get (id);
-		}
+		return id == 0 ? null : refs.get (id);
 	}
 
 	static long newRef (Object o) {
 		if (o == null)
 			return 0;
-		synchronized (refs) {
-			refs.put (nextRef, o);
-			return nextRef++;
-		}
+		refs.put (nextRef, o);
+		return nextRef++;
 	}
 
 	static String readString () throws IOException {
