@@ -392,13 +392,17 @@ namespace WelroRel.Network.Socket {
 			// A Java copy of the host name is needed for the call. It is a local reference owned
 			// by this method.
 			IntPtr native_p0 = JNIEnv.NewString (p0);
-			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod  (Handle, id_connect_Ljava_lang_String_I, new JValue (native_p0), new JValue (p1));
-			else
-				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "connect", "(Ljava/lang/String;I)V"), new JValue (native_p0), new JValue (p1));
-			// Releases the host-name copy. Without this, repeated connects from managed code would
-			// pile up local references until the thread returns to Java.
-			JNIEnv.DeleteLocalRef (native_p0);
+			try {
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_connect_Ljava_lang_String_I, new JValue (native_p0), new JValue (p1));
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "connect", "(Ljava/lang/String;I)V"), new JValue (native_p0), new JValue (p1));
+			} finally {
+				// Releases the host-name copy, also when the Java connect throws. Without this,
+				// repeated connects from managed code would pile up local references until the
+				// thread returns to Java.
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 		static Delegate cb_connect_Ljava_net_InetAddress_I;
