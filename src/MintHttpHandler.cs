@@ -16,9 +16,8 @@ namespace WelroRel
 		protected async override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
 		{
 			var url = request.RequestUri.ToString();
-			var URLBlackList = Mint.URLBlackList;
 			// Substring match: any skip-list entry found anywhere in the address skips recording.
-			var blackListContainsCurrentURL = URLBlackList.FirstOrDefault(p => url.Contains(p)) != null;
+			var blackListContainsCurrentURL = Mint.URLBlackList.FirstOrDefault(p => url.Contains(p)) != null;
 			HttpResponseMessage response = null;
 
 			if (!blackListContainsCurrentURL)
