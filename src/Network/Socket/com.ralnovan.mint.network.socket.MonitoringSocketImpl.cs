@@ -8,7 +8,7 @@ namespace WelroRel.Network.Socket {
 	public class MonitoringSocketImpl : global::Java.Net.SocketImpl {
 		// Metadata.xml XPath field reference: path="/api/package[@name='com.ralnovan.mint.network.socket']/class[@name='MonitoringSocketImpl']/field[@name='ENCAPSULATED_SOCKET_IMPL']"
 		[Register ("ENCAPSULATED_SOCKET_IMPL")]
-		public const string EncapsulatedSocketImpl = (string) "java.net.PlainSocketImpl";
+		public const string EncapsulatedSocketImpl = "java.net.PlainSocketImpl";
 
 		/// <summary>
 		/// Filled in by JNIEnv.FindClass through class_ref on first use, then reused so the class
