@@ -31,9 +31,9 @@ namespace WelroRel {
 				// constant sees the new value. The local reference made from value is deleted
 				// right after the write; skipping that would leave one local reference behind per
 				// assignment.
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (value);
-				JNIEnv.SetStaticField (class_ref, error_jfieldId, __ret);
-				JNIEnv.DeleteLocalRef (__ret);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				JNIEnv.SetStaticField (class_ref, error_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	
@@ -50,9 +50,9 @@ namespace WelroRel {
 			set {
 				if (event_jfieldId == IntPtr.Zero)
 					event_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "event", "Lcom/ralnovan/mint/EnumActionType;");
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (value);
-				JNIEnv.SetStaticField (class_ref, event_jfieldId, __ret);
-				JNIEnv.DeleteLocalRef (__ret);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				JNIEnv.SetStaticField (class_ref, event_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	
@@ -69,9 +69,9 @@ namespace WelroRel {
 			set {
 				if (gnip_jfieldId == IntPtr.Zero)
 					gnip_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "gnip", "Lcom/ralnovan/mint/EnumActionType;");
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (value);
-				JNIEnv.SetStaticField (class_ref, gnip_jfieldId, __ret);
-				JNIEnv.DeleteLocalRef (__ret);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				JNIEnv.SetStaticField (class_ref, gnip_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	
@@ -88,9 +88,9 @@ namespace WelroRel {
 			set {
 				if (log_jfieldId == IntPtr.Zero)
 					log_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "log", "Lcom/ralnovan/mint/EnumActionType;");
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (value);
-				JNIEnv.SetStaticField (class_ref, log_jfieldId, __ret);
-				JNIEnv.DeleteLocalRef (__ret);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				JNIEnv.SetStaticField (class_ref, log_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	
@@ -107,9 +107,9 @@ namespace WelroRel {
 			set {
 				if (network_jfieldId == IntPtr.Zero)
 					network_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "network", "Lcom/ralnovan/mint/EnumActionType;");
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (value);
-				JNIEnv.SetStaticField (class_ref, network_jfieldId, __ret);
-				JNIEnv.DeleteLocalRef (__ret);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				JNIEnv.SetStaticField (class_ref, network_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	
@@ -126,9 +126,9 @@ namespace WelroRel {
 			set {
 				if (performance_jfieldId == IntPtr.Zero)
 					performance_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "performance", "Lcom/ralnovan/mint/EnumActionType;");
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (value);
-				JNIEnv.SetStaticField (class_ref, performance_jfieldId, __ret);
-				JNIEnv.DeleteLocalRef (__ret);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				JNIEnv.SetStaticField (class_ref, performance_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	
@@ -145,9 +145,9 @@ namespace WelroRel {
 			set {
 				if (ping_jfieldId == IntPtr.Zero)
 					ping_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "ping", "Lcom/ralnovan/mint/EnumActionType;");
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (value);
-				JNIEnv.SetStaticField (class_ref, ping_jfieldId, __ret);
-				JNIEnv.DeleteLocalRef (__ret);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				JNIEnv.SetStaticField (class_ref, ping_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	
@@ -164,9 +164,9 @@ namespace WelroRel {
 			set {
 				if (trstart_jfieldId == IntPtr.Zero)
 					trstart_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "trstart", "Lcom/ralnovan/mint/EnumActionType;");
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (value);
-				JNIEnv.SetStaticField (class_ref, trstart_jfieldId, __ret);
-				JNIEnv.DeleteLocalRef (__ret);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				JNIEnv.SetStaticField (class_ref, trstart_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	
@@ -183,9 +183,9 @@ namespace WelroRel {
 			set {
 				if (trstop_jfieldId == IntPtr.Zero)
 					trstop_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "trstop", "Lcom/ralnovan/mint/EnumActionType;");
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (value);
-				JNIEnv.SetStaticField (class_ref, trstop_jfieldId, __ret);
-				JNIEnv.DeleteLocalRef (__ret);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				JNIEnv.SetStaticField (class_ref, trstop_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	
@@ -202,9 +202,9 @@ namespace WelroRel {
 			set {
 				if (view_jfieldId == IntPtr.Zero)
 					view_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "view", "Lcom/ralnovan/mint/EnumActionType;");
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (value);
-				JNIEnv.SetStaticField (class_ref, view_jfieldId, __ret);
-				JNIEnv.DeleteLocalRef (__ret);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				JNIEnv.SetStaticField (class_ref, view_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	
@@ -267,9 +267,9 @@ namespace WelroRel {
 			set {
 				if (NA_jfieldId == IntPtr.Zero)
 					NA_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "NA", "Lcom/ralnovan/mint/EnumStateStatus;");
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (value);
-				JNIEnv.SetStaticField (class_ref, NA_jfieldId, __ret);
-				JNIEnv.DeleteLocalRef (__ret);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				JNIEnv.SetStaticField (class_ref, NA_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	
@@ -286,9 +286,9 @@ namespace WelroRel {
 			set {
 				if (OFF_jfieldId == IntPtr.Zero)
 					OFF_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "OFF", "Lcom/ralnovan/mint/EnumStateStatus;");
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (value);
-				JNIEnv.SetStaticField (class_ref, OFF_jfieldId, __ret);
-				JNIEnv.DeleteLocalRef (__ret);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				JNIEnv.SetStaticField (class_ref, OFF_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	
@@ -305,9 +305,9 @@ namespace WelroRel {
 			set {
 				if (ON_jfieldId == IntPtr.Zero)
 					ON_jfieldId = JNIEnv.GetStaticFieldID (class_ref, "ON", "Lcom/ralnovan/mint/EnumStateStatus;");
-				IntPtr __ret = JNIEnv.ToLocalJniHandle (value);
-				JNIEnv.SetStaticField (class_ref, ON_jfieldId, __ret);
-				JNIEnv.DeleteLocalRef (__ret);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle (value);
+				JNIEnv.SetStaticField (class_ref, ON_jfieldId, native_value);
+				JNIEnv.DeleteLocalRef (native_value);
 			}
 		}
 	
